@@ -1,0 +1,7 @@
+namespace ZENLALIXNetworkHealthUtility
+{
+    public class ServiceConstant
+    {
+        public const int Port = 8733;
+    }
+}
