@@ -10,7 +10,7 @@ namespace ZENLALIXNetworkHealthUtility.Client
         bool CheckRequest(string context);
     }
 
-    public class CheckRequestClient : ClientBase<ICheckRequest>, ICheckRequest
+    public class CheckRequestClient : ClientBase<ICheckRequest>
     {
         public CheckRequestClient(Binding binding, EndpointAddress remoteAddress) : base(binding, remoteAddress)
         {

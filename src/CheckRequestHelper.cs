@@ -52,10 +52,11 @@ namespace CaldeLix.Client
         {
             bool returnValue = false;
             DateTime start = DateTime.Now;
+            CheckRequestClient client = null;
             try
             {
                 EndpointAddress endpointAddress = new EndpointAddress("http://" + url + ":" + ServiceConstant.Port + "/ZENLALIXNetworkHealthUtilityService/BaseService/CheckRequest");
-                CheckRequestClient client = new CheckRequestClient(this.clientBinding, endpointAddress);
+                client = new CheckRequestClient(this.clientBinding, endpointAddress);
                 HVMessageEncoderInspector inspector = new HVMessageEncoderInspector();
                 // The session id goes in a message header under the encoding key name rather than
                 // as an argument to the call.
@@ -71,6 +72,7 @@ namespace CaldeLix.Client
             catch (Exception e)
             {
                 logger.Log(ISBNHULogLevel.Error, "CheckRequestHelper", "Check {0} Failed with {1}", url, e.Message);
+                client?.Abort();
             }
             // Elapsed time is logged on both paths, after success or failure.
             ISBNHULogger.GetLogger().Log(ISBNHULogLevel.Normal, "CheckRequestHelper.CheckRequest", "Time consumed:{0}", (DateTime.Now-start).ToString());

@@ -1,4 +1,4 @@
-// Stand-in for the remote check-request service, which can't be had here.
+// Stand-in for the remote check-request service.
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
