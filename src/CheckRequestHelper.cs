@@ -16,10 +16,10 @@ namespace CaldeLix.Client
             // every encoder this binding creates sees it.
             HVMessageEncodingBindingElement.KeyQuerier = HVKeyQuerier.GetQuerier();
 
-            HVMessageEncodingBindingElement Hvencoding = new HVMessageEncodingBindingElement();
+            HVMessageEncodingBindingElement hvEncoding = new HVMessageEncodingBindingElement();
             HttpTransportBindingElement httpTransport = new HttpTransportBindingElement();
             httpTransport.UseDefaultWebProxy = false;
-            BindingElement[] bindingElements = new BindingElement[] { Hvencoding, httpTransport };
+            BindingElement[] bindingElements = new BindingElement[] { hvEncoding, httpTransport };
             this.clientBinding = new CustomBinding(bindingElements);
             // Each phase of a call (open, send, receive) is capped at three seconds, so an
             // unreachable host fails fast and the failure is logged rather than blocking the
