@@ -19,8 +19,7 @@ namespace CaldeLix.Client
             HVMessageEncodingBindingElement hvEncoding = new HVMessageEncodingBindingElement();
             HttpTransportBindingElement httpTransport = new HttpTransportBindingElement();
             httpTransport.UseDefaultWebProxy = false;
-            BindingElement[] bindingElements = new BindingElement[] { hvEncoding, httpTransport };
-            this.clientBinding = new CustomBinding(bindingElements);
+            this.clientBinding = new CustomBinding(hvEncoding, httpTransport);
             // Each phase of a call (open, send, receive) is capped at three seconds, so an
             // unreachable host fails fast and the failure is logged rather than blocking the
             // caller.
@@ -66,7 +65,6 @@ namespace CaldeLix.Client
                 returnValue = client.CheckRequest(context);
                 client.Close();
                 client = null;
-                endpointAddress = null;
                 logger.Log(ISBNHULogLevel.Normal, "CheckRequestHelper", "Check {0} Result: {1}",url,returnValue);
             }
             catch (Exception e)
